@@ -4,8 +4,6 @@ using Tekla.Structures.Model;
 using T3D = Tekla.Structures.Geometry3d;
 using TSM = Tekla.Structures.Model;
 using TSMUI = Tekla.Structures.Model.UI;
-using TDRAW = Tekla.Structures.Drawing;
-using TSMT = Tekla.Structures.Model.Templates;
 using TDT = Tekla.Structures.Datatype;
 
 namespace CS_Create_Curve_Net_m119

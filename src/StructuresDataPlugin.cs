@@ -8,7 +8,6 @@ using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
 using Tekla.Structures.Plugins;
 using TSM = Tekla.Structures.Model;
-using TSMT = Tekla.Structures.Model.Templates;
 using T3D = Tekla.Structures.Geometry3d;
 
 namespace CS_Create_Curve_Net_m119
@@ -490,7 +489,7 @@ namespace CS_Create_Curve_Net_m119
         private void InitializeLocalDataFromPluginWindowData(PluginData pluginData)
         {
             //Get attributes defaults and add to members.
-            if (_plugin.IsDefaultValue(Step) || Step <= 0)
+            if (_plugin.IsDefaultValue(Step) || Step <= 1)
             {
                 Step = 2;
             }
@@ -536,7 +535,7 @@ namespace CS_Create_Curve_Net_m119
             // A second curve is created by default, at an offset of 100. The third curve offset
             // defaults to the opposite sign, -100.
             if (_plugin.IsDefaultValue(CreateSecondCurve))
-                CreateSecondCurve = 1;
+                CreateSecondCurve = 0;
 
             if (_plugin.IsDefaultValue(SecondCurveOffset))
                 SecondCurveOffset = 100;
