@@ -74,6 +74,7 @@ namespace CS_Create_Curve_Net_m119
 			catch (Exception e)
 			{
 				string eString = e.ToString();
+				return false;
 			}
 
 			return true;
@@ -163,9 +164,9 @@ namespace CS_Create_Curve_Net_m119
                 while (j < offsetPts.Count - 1)
                 {
                     LineSegment segment = new LineSegment(offsetPts[j], offsetPts[j + 1]);
-                    // For the last segment there is no next one. MinValue makes the distance
+                    // For the last segment there is no next one. MaxValue makes the distance
                     // comparison below fail, which forces the span to close on that segment.
-                    double distToCornerNext = double.MinValue;
+                    double distToCornerNext = double.MaxValue;
                     double distToCorner = Distance.PointToLineSegment(pointsOfReferece[i + 1], segment);
                     if (j < offsetPts.Count - 2)
                         distToCornerNext = Distance.PointToLineSegment(pointsOfReferece[i + 1], new LineSegment(offsetPts[j + 1], offsetPts[j + 2]));
@@ -422,7 +423,7 @@ namespace CS_Create_Curve_Net_m119
 					}
 					else
 					{
-						polybeamContour.RemoveAt(0);
+						polybeamContour.RemoveAt(i);
 						i--;
 					}
 				}

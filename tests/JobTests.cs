@@ -115,6 +115,21 @@ namespace CS_Create_Curve_Net_m119.Tests
             Assert.All(sides.SelectMany(p => p), p => Assert.InRange(Host.ToPolyline(p, mainCurve), 99, 101));
             for (int i = 0; i < 4; i++)
                 Assert.InRange(Distance.PointToPoint(sides[i].Last(), sides[i + 4].Last()), 199, 201);
+
+            // A curve out of a plane: both side curves still run on to beside the main curve's end.
+            objects = Host.Execute("0 0 0\n1000 900 300\n2000 500 600\n3000 200 1000\n", "CurveType=1", "CreateType=0", "Step=10", "DivisionType=0", "NumberOfBeams=2",
+                "CurveOffset=100", "CreateThirdCurve=0", "CurveOffset2=-100");
+            Point end = Host.PointsOf(objects[1]).Last();
+            Assert.All(new[] { objects[3], objects[5] }, side => Assert.InRange(Distance.PointToPoint(end, Host.PointsOf(side).Last()), 98, 102));
+
+            // A small curve whose side curves hold points closer than 1: each piece still starts where the one before ends.
+            objects = Host.Execute("0 3 0\n5 5 0\n10 4 1\n15 4 1\n20 2 0\n", "CreateType=0", "Step=5", "DivisionType=1", "PolybeamsLength=6",
+                "CurveOffset=2", "CreateThirdCurve=0", "CurveOffset2=-5");
+            sides = objects.Where(o => !Host.IsMainCurve(o)).Select(Host.PointsOf).ToList();
+            Assert.Equal(8, sides.Count);
+            for (int i = 1; i < 8; i++)
+                if (i != 4)
+                    Host.Near(sides[i - 1].Last(), sides[i].First());
         }
 
         [Fact]
