@@ -30,9 +30,9 @@ namespace CS_Create_Curve_Net_m119
 			Picker picker = new Picker();
 			// Picks a point sequence. The stored list becomes the plugin input that is read back
 			// in Run.
-			ArrayList array = picker.PickPoints(Picker.PickPointEnum.PICK_POLYGON);
+			ArrayList pickedPoints = picker.PickPoints(Picker.PickPointEnum.PICK_POLYGON);
 
-			selectedList.Add(new InputDefinition(array));
+			selectedList.Add(new InputDefinition(pickedPoints));
 			structuresDataPlugin.SetInputObjects(selectedList);
 
 			return selectedList;
@@ -85,12 +85,12 @@ namespace CS_Create_Curve_Net_m119
 		{
             // Only the cubic spline type uses Interpolate. The other type samples a Bezier curve
             // with Step samples per picked point.
-            bool isPolybeams = structuresDataPlugin.CurveType == Constants.CurveType.CubicSpline;
+            bool isCubicSpline = structuresDataPlugin.CurveType == Constants.CurveType.CubicSpline;
 
-            List<Point> interpolatedPoints1 = isPolybeams ? Interpolate(structuresDataPlugin.Step, structuresDataPlugin.PointsToInterpolate) : Constants.GetBezierCurve(structuresDataPlugin.Step * structuresDataPlugin.PointsToInterpolate.Count, structuresDataPlugin.PointsToInterpolate);
-            double curveTotalLength = Constants.CurveLength(interpolatedPoints1);
+            List<Point> interpolatedPoints = isCubicSpline ? Interpolate(structuresDataPlugin.Step, structuresDataPlugin.PointsToInterpolate) : Constants.GetBezierCurve(structuresDataPlugin.Step * structuresDataPlugin.PointsToInterpolate.Count, structuresDataPlugin.PointsToInterpolate);
+            double curveTotalLength = Constants.CurveLength(interpolatedPoints);
 
-            List<ArrayList> mainCurvePolybeams = DefinePolyBeams1(interpolatedPoints1, curveTotalLength);
+            List<ArrayList> mainCurvePolybeams = DefinePolyBeams(interpolatedPoints, curveTotalLength);
             DisplayPolybeam(mainCurvePolybeams, true);
 
 			List<ArrayList> secondCurvePolybeams = null, thirdCurvePolybeams = null;
@@ -102,7 +102,7 @@ namespace CS_Create_Curve_Net_m119
 			#region secondCurve
 			if (structuresDataPlugin.CreateSecondCurve == 0)
 			{
-                List<Point> secondCurveInterpolatedPoints = Create_Offset_Points(interpolatedPoints1, structuresDataPlugin.SecondCurveOffset);
+                List<Point> secondCurveInterpolatedPoints = Create_Offset_Points(interpolatedPoints, structuresDataPlugin.SecondCurveOffset);
                 secondCurvePolybeams = Create_Offset_Curve(secondCurveInterpolatedPoints, mainCurveInterpolatedPoints, Math.Abs(structuresDataPlugin.SecondCurveOffset));
 				DisplayPolybeam(secondCurvePolybeams, false);
 			}
@@ -117,7 +117,7 @@ namespace CS_Create_Curve_Net_m119
 			#region thirdCurve
 			if (structuresDataPlugin.CreateThirdCurve == 0)
 			{
-				List<Point> thirdCurveInterpolatedPoints = Create_Offset_Points(interpolatedPoints1, structuresDataPlugin.ThirdCurveOffset);               
+				List<Point> thirdCurveInterpolatedPoints = Create_Offset_Points(interpolatedPoints, structuresDataPlugin.ThirdCurveOffset);               
                 thirdCurvePolybeams = Create_Offset_Curve(thirdCurveInterpolatedPoints, mainCurveInterpolatedPoints, Math.Abs(structuresDataPlugin.ThirdCurveOffset));
 
 				DisplayPolybeam(thirdCurvePolybeams, false);
@@ -366,16 +366,16 @@ namespace CS_Create_Curve_Net_m119
             for (int i = 0; i < polybeamContours.Count; i++)
             {
                 ArrayList arrayList = polybeamContours[i];
-                DisplayPolybeamCore3(arrayList);
+                CleanContour(arrayList);
 
                 // 0 selects control polycurves or lines; any other value selects beams. The
                 // CreatePoint and CreateSecond/ThirdCurve/CreateLines flags also mean "yes" when
                 // 0.
-                bool isPolybeam = structuresDataPlugin.CreateType == 0;
-                if (isPolybeam)
-                    DisplayPolybeamCore1(polybeamContours[i], isMainCurve);
+                bool isControlCurve = structuresDataPlugin.CreateType == 0;
+                if (isControlCurve)
+                    DisplayControlCurve(polybeamContours[i], isMainCurve);
                 else
-                    DisplayPolybeamCore2(polybeamContours[i], isMainCurve);
+                    DisplayBeam(polybeamContours[i], isMainCurve);
 
                 if (structuresDataPlugin.CreatePoint == 0)
                 {
@@ -395,7 +395,7 @@ namespace CS_Create_Curve_Net_m119
 		/// Removes a middle point that lies within 0.5 of the chord through its neighbours. It also
 		/// removes points within 1 of a neighbour.
 		/// </summary>
-		private void DisplayPolybeamCore3(ArrayList polybeamContour)
+		private void CleanContour(ArrayList polybeamContour)
 		{
 			for (int i = 0; i < polybeamContour.Count - 2; i++)
 			{
@@ -435,7 +435,7 @@ namespace CS_Create_Curve_Net_m119
 			}
 		}
 
-        private void DisplayPolybeamCore1(ArrayList polybeamContour, bool isMainCurve)
+        private void DisplayControlCurve(ArrayList polybeamContour, bool isMainCurve)
         {
             // Two-point contours cannot form a polycurve, so a single control line is made
             // instead.
@@ -464,7 +464,7 @@ namespace CS_Create_Curve_Net_m119
 
         }
 
-        private void DisplayPolybeamCore2(ArrayList polybeamContour, bool isMainCurve)
+        private void DisplayBeam(ArrayList polybeamContour, bool isMainCurve)
         {
             // A polybeam contour needs more than two points. With two, a plain beam with the same
             // properties is made.
@@ -562,7 +562,7 @@ namespace CS_Create_Curve_Net_m119
 			}
 		}
 
-		private List<ArrayList> DefinePolyBeams1(List<Point> pointsToConnect, double curveTotalLength)
+		private List<ArrayList> DefinePolyBeams(List<Point> pointsToConnect, double curveTotalLength)
 		{
 			double totalLenthOfPolybeam = 0;
 			List<ArrayList> polyBeamPoints = new List<ArrayList>();

@@ -12,7 +12,7 @@ namespace CS_Create_Curve_Net_m119.Tests
     public class RuleTests
     {
         /// <summary>
-        /// Splits the polyline as DefinePolyBeams1 does.
+        /// Splits the polyline as DefinePolyBeams does.
         /// </summary>
         private static List<ArrayList> Divide(List<Point> points, double dividingLength)
         {
