@@ -81,8 +81,8 @@ namespace CS_Create_Curve_Net_m119
             // DataModel has to be assigned before any handler that writes to it can run, such as
             // the slider and catalog handlers.
             this.DataModel = dataModel;
-            UIHelp readhelp = new UIHelp(this, "CS_Create_Curve_Net_m119");
-            UIPosition positionwin = new UIPosition(this);
+            new UIHelp(this, "CS_Create_Curve_Net_m119");
+            new UIPosition(this);
 
             DataModel.ProtectedString = Constants.GetProtectedVersion();
         }

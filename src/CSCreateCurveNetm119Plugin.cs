@@ -59,8 +59,8 @@ namespace CS_Create_Curve_Net_m119
 					beam1.StartPoint = new Point(0, 0, 0);
 					beam1.EndPoint = new Point(10, 0, 0);
 					beam1.Profile.ProfileString = CS_Profile.PROFILE_TEST;
-					var insertvalidate = beam1.Insert();
-					var deletevalidate = beam1.Delete();
+					beam1.Insert();
+					beam1.Delete();
 
 					structuresDataPlugin.SetInputObjects(input);
 					if (structuresDataPlugin.IsInputValid)
@@ -71,9 +71,8 @@ namespace CS_Create_Curve_Net_m119
 			}
 
 			// Handling of exceptions at execution of code in Plug-In
-			catch (Exception e)
+			catch (Exception)
 			{
-				string eString = e.ToString();
 				return false;
 			}
 
@@ -365,8 +364,7 @@ namespace CS_Create_Curve_Net_m119
         {
             for (int i = 0; i < polybeamContours.Count; i++)
             {
-                ArrayList arrayList = polybeamContours[i];
-                CleanContour(arrayList);
+                CleanContour(polybeamContours[i]);
 
                 // 0 selects control polycurves or lines; any other value selects beams. The
                 // CreatePoint and CreateSecond/ThirdCurve/CreateLines flags also mean "yes" when
@@ -481,7 +479,7 @@ namespace CS_Create_Curve_Net_m119
                 polyBeam.Name = structuresDataPlugin.BeamName;
                 polyBeam.Position.Depth = Position.DepthEnum.MIDDLE;
 
-                bool functionReturnCode = polyBeam.Insert();
+                polyBeam.Insert();
                 if (isMainCurve)
                     polyBeam.SetUserProperty(Constants.CONST_IS_MAIN_CURVE, Constants.CONST_YES);
             }
