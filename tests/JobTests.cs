@@ -9,7 +9,7 @@ using Xunit;
 namespace CS_Create_Curve_Net_m119.Tests
 {
     /// <summary>
-    /// One test a job of shared/JOBS.md, started as the host starts it.
+    /// One test a job of the plug-in, started as the host starts it.
     /// </summary>
     public class JobTests
     {
